@@ -54,7 +54,7 @@ Namespace Telerik.Web.UI
 
 	' Single-column sorting: a new expression replaces the one held.
 	Public Class GridSortExpressionCollection
-		Friend Expression As String
+		Private Expression As String
 		Public Sub AddSortExpression(expression As String)
 			Me.Expression = expression
 		End Sub
